@@ -1,0 +1,67 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Gui : MonoBehaviour
+{
+	public GUISkin menuSkin;
+	public float areaWidth;
+	public float areaHeight;
+	public string conReturnIrA;
+	public Texture tanksTexture;
+	public Texture logoEmpresa;
+	public bool habilitoLogo;
+
+	public float contadorAparecer = 0f;
+	public float aparecerEnSegundos;
+
+	public Gui()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		contadorAparecer += Time.deltaTime;
+
+		if (Input.GetKeyDown(KeyCode.Escape))		
+			Application.Quit();
+	}
+
+	public virtual void OnGUI()
+	{
+		float num = (float)Screen.width / 800f;
+		float num2 = (float)Screen.height / 480f;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(num, num2, 1f));
+		GUI.skin = this.menuSkin;
+		float num3 = (float)Screen.width * 0f - num * 0.5f;
+		float num4 = (float)Screen.height * 0f - num2 * 0.05f;
+		GUILayout.BeginArea(new Rect(num3, num4, this.areaWidth, this.areaHeight));
+
+
+		
+			if(contadorAparecer > aparecerEnSegundos)
+			{
+		
+		
+		if (habilitoLogo) {
+			GUI.DrawTexture (new Rect ((float)(410-160), (float)100, (float)this.logoEmpresa.width, (float)this.logoEmpresa.height), this.logoEmpresa,ScaleMode.ScaleToFit);
+		}
+
+
+
+		if (GUI.Button(new Rect((float)570, (float)50, (float)200, (float)80), "Quit"))
+		{
+			Application.Quit();
+		}
+			}
+		GUILayout.EndArea();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

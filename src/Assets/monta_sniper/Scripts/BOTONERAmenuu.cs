@@ -1,0 +1,63 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BOTONERAmenuu : MonoBehaviour
+{
+	public GUISkin menuSkin;
+	public float areaWidth;
+	public float areaHeight;
+
+	public Texture botonP;
+	public Texture botonQ;
+
+	public string nivelParaRetry;
+
+	public BOTONERAmenuu()
+	{
+	}
+
+	public virtual void OnGUI()
+	{
+		float num = (float)Screen.width / 480f;
+		float num2 = (float)Screen.height / 800f;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(num, num2, 1f));
+		GUI.skin = this.menuSkin;
+		float num3 = (float)Screen.width * 0f - num * 0.5f;
+		float num4 = (float)Screen.height * 0f - num2 * 0.05f;
+		GUILayout.BeginArea(new Rect(num3, num4, this.areaWidth, this.areaHeight));
+
+
+
+
+		if (GUI.Button(new Rect((float)100, (float)400, (float)this.botonP.width, (float)this.botonP.height), botonP,GUIStyle.none))
+		{
+			
+			Application.LoadLevel(this.nivelParaRetry);
+
+		}
+		if (GUI.Button(new Rect((float)250, (float)400, (float)this.botonQ.width, (float)this.botonQ.height), botonQ,GUIStyle.none))
+		{
+			Application.Quit();
+		}
+	
+		GUILayout.EndArea();
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+
+		if (Input.GetKeyDown (KeyCode.Escape))
+		{
+			Application.LoadLevel ("publicidad2013");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
