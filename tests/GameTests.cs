@@ -115,7 +115,8 @@ public class GameTests
 		Send(2, 10);
 		Tap(1);
 		Engine.Wait(0.4f);
-		Hit(1);
+		Send(1, 0);
+		Engine.Frame();
 		Assert.Equal(75, BOTONESyPUNTOS.puntosActual);
 		Tap(1);
 		Engine.Wait(0.6f);
