@@ -90,11 +90,12 @@ public static class Engine
 		foreach (MonoBehaviour script in scripts)
 			if (started.Add(script))
 				Send(script, "Start");
-		foreach (GameObject a in objects)
-			foreach (GameObject b in objects)
-				if (a != b && a.GetComponent<Collider>() != null && b.GetComponent<Collider>() is Collider other && Overlap(a.transform, b.transform))
+		List<GameObject> bodies = objects.Where(obj => obj.GetComponent<Collider>() != null).ToList();
+		foreach (GameObject a in bodies)
+			foreach (GameObject b in bodies)
+				if (a != b && Overlap(a.transform, b.transform))
 					foreach (MonoBehaviour script in a.components.OfType<MonoBehaviour>())
-						Send(script, "OnTriggerStay", other);
+						Send(script, "OnTriggerStay", b.GetComponent<Collider>());
 		foreach (MonoBehaviour script in scripts)
 			Send(script, "Update");
 		GUI.drawn.Clear();
