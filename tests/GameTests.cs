@@ -118,11 +118,17 @@ public class GameTests
 		Send(1, 0);
 		Engine.Frame();
 		Assert.Equal(75, BOTONESyPUNTOS.puntosActual);
+		// The lane 2 note's timer for the first tap must not cut the next tap short.
+		Tap(1);
+		Engine.Wait(0.3f);
+		Send(1, 0);
+		Engine.Frame();
+		Assert.Equal(150, BOTONESyPUNTOS.puntosActual);
 		Tap(1);
 		Engine.Wait(0.6f);
 		Send(1, 0);
 		Engine.Wait(0.1f);
-		Assert.Equal(75, BOTONESyPUNTOS.puntosActual);
+		Assert.Equal(150, BOTONESyPUNTOS.puntosActual);
 	}
 
 	[Fact]
@@ -134,6 +140,12 @@ public class GameTests
 		Hit(1);
 		Hit(2);
 		Assert.Equal(0.2f, meter.position.x, 3);
+		// A miss takes the meter off the top limit: the hit made at the top is dropped, the next one raises it.
+		Send(3, -3);
+		Engine.Frame();
+		Assert.Equal(0.16f, meter.position.x, 3);
+		Hit(1);
+		Assert.Equal(0.18f, meter.position.x, 3);
 	}
 
 	[Fact]

@@ -33,12 +33,16 @@ public class medidor : MonoBehaviour
 		{
 			base.transform.Translate(-2 * Time.deltaTime, 0, 0);
 			medidor.bajarNivel = false;
+			this.detenerSubida = false;
 		}
 		
 		if (medidor.subirNivel)
 		{
 			if(this.detenerSubida)
+			{
+				medidor.subirNivel = false;
 				return;
+			}
 			base.transform.Translate(1 * Time.deltaTime, 0, 0);
 			medidor.subirNivel = false;
 		}

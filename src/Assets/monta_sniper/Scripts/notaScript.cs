@@ -47,6 +47,8 @@ public class notaScript : MonoBehaviour
 				contBot1 = 0;
 			}
 		}
+		else
+			contBot1 = 0;
 		if (boton2tocado)
 		{
 			contBot2 += Time.deltaTime;
@@ -56,6 +58,8 @@ public class notaScript : MonoBehaviour
 				contBot2 = 0;
 			}
 		}
+		else
+			contBot2 = 0;
 		if (boton3tocado)
 		{
 			contBot3 += Time.deltaTime;
@@ -65,6 +69,8 @@ public class notaScript : MonoBehaviour
 				contBot3 = 0;
 			}
 		}
+		else
+			contBot3 = 0;
 	}
 
 	public virtual void OnTriggerStay(Collider collisionInfo)
