@@ -38,13 +38,10 @@ public class medidor : MonoBehaviour
 		
 		if (medidor.subirNivel)
 		{
-			if(this.detenerSubida)
-			{
-				medidor.subirNivel = false;
-				return;
-			}
-			base.transform.Translate(1 * Time.deltaTime, 0, 0);
 			medidor.subirNivel = false;
+			if(this.detenerSubida)
+				return;
+			base.transform.Translate(1 * Time.deltaTime, 0, 0);
 		}
 	}
 
