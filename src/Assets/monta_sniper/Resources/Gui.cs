@@ -33,12 +33,12 @@ public class Gui : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		float num = (float)Screen.width / 800f;
-		float num2 = (float)Screen.height / 480f;
+		float num = Screen.width / 800f;
+		float num2 = Screen.height / 480f;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(num, num2, 1f));
 		GUI.skin = this.menuSkin;
-		float num3 = (float)Screen.width * 0f - num * 0.5f;
-		float num4 = (float)Screen.height * 0f - num2 * 0.05f;
+		float num3 = Screen.width * 0f - num * 0.5f;
+		float num4 = Screen.height * 0f - num2 * 0.05f;
 		GUILayout.BeginArea(new Rect(num3, num4, this.areaWidth, this.areaHeight));
 
 
@@ -48,12 +48,12 @@ public class Gui : MonoBehaviour
 		
 		
 		if (habilitoLogo) {
-			GUI.DrawTexture (new Rect ((float)(410-160), (float)100, (float)this.logoEmpresa.width, (float)this.logoEmpresa.height), this.logoEmpresa,ScaleMode.ScaleToFit);
+			GUI.DrawTexture (new Rect (410-160, 100, this.logoEmpresa.width, this.logoEmpresa.height), this.logoEmpresa,ScaleMode.ScaleToFit);
 		}
 
 
 
-		if (GUI.Button(new Rect((float)570, (float)50, (float)200, (float)80), "Quit"))
+		if (GUI.Button(new Rect(570, 50, 200, 80), "Quit"))
 		{
 			Application.Quit();
 		}

@@ -19,24 +19,24 @@ public class BOTONERAmenuu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		float num = (float)Screen.width / 480f;
-		float num2 = (float)Screen.height / 800f;
+		float num = Screen.width / 480f;
+		float num2 = Screen.height / 800f;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(num, num2, 1f));
 		GUI.skin = this.menuSkin;
-		float num3 = (float)Screen.width * 0f - num * 0.5f;
-		float num4 = (float)Screen.height * 0f - num2 * 0.05f;
+		float num3 = Screen.width * 0f - num * 0.5f;
+		float num4 = Screen.height * 0f - num2 * 0.05f;
 		GUILayout.BeginArea(new Rect(num3, num4, this.areaWidth, this.areaHeight));
 
 
 
 
-		if (GUI.Button(new Rect((float)100, (float)400, (float)this.botonP.width, (float)this.botonP.height), botonP,GUIStyle.none))
+		if (GUI.Button(new Rect(100, 400, this.botonP.width, this.botonP.height), botonP,GUIStyle.none))
 		{
 			
 			Application.LoadLevel(this.nivelParaRetry);
 
 		}
-		if (GUI.Button(new Rect((float)250, (float)400, (float)this.botonQ.width, (float)this.botonQ.height), botonQ,GUIStyle.none))
+		if (GUI.Button(new Rect(250, 400, this.botonQ.width, this.botonQ.height), botonQ,GUIStyle.none))
 		{
 			Application.Quit();
 		}

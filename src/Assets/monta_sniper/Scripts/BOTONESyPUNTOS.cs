@@ -24,31 +24,31 @@ public class BOTONESyPUNTOS : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		float num = (float)Screen.width / 480f;
-		float num2 = (float)Screen.height / 800f;
+		float num = Screen.width / 480f;
+		float num2 = Screen.height / 800f;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(num, num2, 1f));
 
 		GUI.skin = this.menuSkin;
-		float num3 = (float)Screen.width * 0f - num * 0.5f;
-		float num4 = (float)Screen.height * 0f - num2 * 0.05f;
+		float num3 = Screen.width * 0f - num * 0.5f;
+		float num4 = Screen.height * 0f - num2 * 0.05f;
 		GUILayout.BeginArea(new Rect(num3, num4, this.areaWidth, this.areaHeight));
 
-		if (GUI.Button(new Rect((float)0, (float)660, (float)boton3.width, (float)boton1.height), boton3,GUIStyle.none))
+		if (GUI.Button(new Rect(0, 660, boton3.width, boton1.height), boton3,GUIStyle.none))
 		{
 			
 			notaScript.boton3tocado = true;
 		}
-		if (GUI.Button(new Rect((float)180, (float)660, (float)boton2.width, (float)boton1.height), boton2,GUIStyle.none))
+		if (GUI.Button(new Rect(180, 660, boton2.width, boton1.height), boton2,GUIStyle.none))
 		{
 			
 			notaScript.boton2tocado = true;
 		}
-		if (GUI.Button(new Rect((float)350, (float)660, (float)boton1.width, (float)boton1.height), boton1,GUIStyle.none))
+		if (GUI.Button(new Rect(350, 660, boton1.width, boton1.height), boton1,GUIStyle.none))
 		{
 			
 			notaScript.boton1tocado = true;
 		}
-		GUI.Label(new Rect ((float)10,(float)00, (float)480, (float)70), "Score  " + puntosActual.ToString()+"/ Record "+PlayerPrefs.GetInt("record"));
+		GUI.Label(new Rect (10,0, 480, 70), "Score  " + puntosActual.ToString()+"/ Record "+PlayerPrefs.GetInt("record"));
 
 	
 
@@ -58,13 +58,13 @@ public class BOTONESyPUNTOS : MonoBehaviour
 			if(puntosActual > PlayerPrefs.GetInt("record"))
 				PlayerPrefs.SetInt ("record", puntosActual);
 			Time.timeScale = 0f;
-			if (GUI.Button(new Rect((float)150, (float)250, (float)300, (float)80), "Retry"))
+			if (GUI.Button(new Rect(150, 250, 300, 80), "Retry"))
 			{
 				
 				Application.LoadLevel(this.nivelParaRetry);
 
 			}
-			if (GUI.Button(new Rect((float)150 , (float)360 , (float)300, (float)80), "Quit"))
+			if (GUI.Button(new Rect(150 , 360 , 300, 80), "Quit"))
 			{
 				Application.Quit();
 			}

@@ -28,12 +28,12 @@ public class ecualizadorMovimiento : MonoBehaviour
 
 	public virtual void SetSpriteAnimation(int colCount, int rowCount, int rowNumber, int colNumber, int totalCells, int fps)
 	{
-		int num = (int)(Time.time * (float)fps);
+		int num = (int)(Time.time * fps);
 		num %= totalCells;
-		Vector2 vector = new Vector2(1f / (float)colCount, 1f / (float)rowCount);
+		Vector2 vector = new Vector2(1f / colCount, 1f / rowCount);
 		int num2 = num % colCount;
 		int num3 = num / colCount;
-		this.offset = new Vector2(((float)num2 + (float)colNumber) * vector.x, 1f - vector.y - ((float)num3 + (float)rowNumber) * vector.y);
+		this.offset = new Vector2((num2 + colNumber) * vector.x, 1f - vector.y - (num3 + rowNumber) * vector.y);
 		base.renderer.material.SetTextureOffset("_MainTex", this.offset);
 		base.renderer.material.SetTextureScale("_MainTex", vector);
 	}
