@@ -19,13 +19,13 @@ public class BOTONERAmenuu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		float num = Screen.width / 480f;
-		float num2 = Screen.height / 800f;
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(num, num2, 1f));
+		float scaleX = Screen.width / 480f;
+		float scaleY = Screen.height / 800f;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
 		GUI.skin = this.menuSkin;
-		float num3 = Screen.width * 0f - num * 0.5f;
-		float num4 = Screen.height * 0f - num2 * 0.05f;
-		GUILayout.BeginArea(new Rect(num3, num4, this.areaWidth, this.areaHeight));
+		float areaX = Screen.width * 0f - scaleX * 0.5f;
+		float areaY = Screen.height * 0f - scaleY * 0.05f;
+		GUILayout.BeginArea(new Rect(areaX, areaY, this.areaWidth, this.areaHeight));
 
 
 

@@ -28,14 +28,14 @@ public class ecualizadorMovimiento : MonoBehaviour
 
 	public virtual void SetSpriteAnimation(int colCount, int rowCount, int rowNumber, int colNumber, int totalCells, int fps)
 	{
-		int num = (int)(Time.time * fps);
-		num %= totalCells;
-		Vector2 vector = new Vector2(1f / colCount, 1f / rowCount);
-		int num2 = num % colCount;
-		int num3 = num / colCount;
-		this.offset = new Vector2((num2 + colNumber) * vector.x, 1f - vector.y - (num3 + rowNumber) * vector.y);
+		int cell = (int)(Time.time * fps);
+		cell %= totalCells;
+		Vector2 cellSize = new Vector2(1f / colCount, 1f / rowCount);
+		int column = cell % colCount;
+		int row = cell / colCount;
+		this.offset = new Vector2((column + colNumber) * cellSize.x, 1f - cellSize.y - (row + rowNumber) * cellSize.y);
 		base.renderer.material.SetTextureOffset("_MainTex", this.offset);
-		base.renderer.material.SetTextureScale("_MainTex", vector);
+		base.renderer.material.SetTextureScale("_MainTex", cellSize);
 	}
 
 	public virtual void Main()
