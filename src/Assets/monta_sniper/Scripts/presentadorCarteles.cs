@@ -36,7 +36,6 @@ public class presentadorCarteles : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool num = true;
 		puntosParaCombo = puntosCombo;
 
 		if (presentadorCarteles.presentrCartelCombo1)
@@ -51,7 +50,7 @@ public class presentadorCarteles : MonoBehaviour
 			}
 		}
 
-		if (presentadorCarteles.presentrCartelCombo2 && this.unaVez2 == num)
+		if (presentadorCarteles.presentrCartelCombo2 && this.unaVez2)
 		{
 			manejadorSonidos.huboCombo = true;
 			GameObject combo2 = (GameObject)UnityEngine.Object.Instantiate(this.combo2, base.transform.position, base.transform.rotation);
@@ -60,7 +59,7 @@ public class presentadorCarteles : MonoBehaviour
 			this.unaVez2 = false;
 		}
 
-		if (presentadorCarteles.presentrCartelCombo3 && this.unaVez3 == num)
+		if (presentadorCarteles.presentrCartelCombo3 && this.unaVez3)
 		{
 			manejadorSonidos.huboCombo = true;
 			this.unaVez3 = false;
