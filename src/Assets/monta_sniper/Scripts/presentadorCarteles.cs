@@ -5,13 +5,13 @@ using UnityEngine;
 public class presentadorCarteles : MonoBehaviour
 {
 	[NonSerialized]
-	public static bool presentrCartelCombo1;
+	public static bool presentarCartelCombo1;
 
 	[NonSerialized]
-	public static bool presentrCartelCombo2;
+	public static bool presentarCartelCombo2;
 
 	[NonSerialized]
-	public static bool presentrCartelCombo3;
+	public static bool presentarCartelCombo3;
 
 	public GameObject combo1;
 	public GameObject combo2;
@@ -38,7 +38,7 @@ public class presentadorCarteles : MonoBehaviour
 	{
 		puntosParaCombo = puntosCombo;
 
-		if (presentadorCarteles.presentrCartelCombo1)
+		if (presentadorCarteles.presentarCartelCombo1)
 		{
 			if(this.unaVez)
 			{
@@ -46,33 +46,33 @@ public class presentadorCarteles : MonoBehaviour
 			this.unaVez = false;
 			GameObject combo1 = (GameObject)UnityEngine.Object.Instantiate(this.combo1, base.transform.position, base.transform.rotation);
 			combo1.name = "combo";
-			presentadorCarteles.presentrCartelCombo1 = false;
+			presentadorCarteles.presentarCartelCombo1 = false;
 			}
 		}
 
-		if (presentadorCarteles.presentrCartelCombo2 && this.unaVez2)
+		if (presentadorCarteles.presentarCartelCombo2 && this.unaVez2)
 		{
 			manejadorSonidos.huboCombo = true;
 			GameObject combo2 = (GameObject)UnityEngine.Object.Instantiate(this.combo2, base.transform.position, base.transform.rotation);
 			combo2.name = "combo2";
-			presentadorCarteles.presentrCartelCombo2 = false;
+			presentadorCarteles.presentarCartelCombo2 = false;
 			this.unaVez2 = false;
 		}
 
-		if (presentadorCarteles.presentrCartelCombo3 && this.unaVez3)
+		if (presentadorCarteles.presentarCartelCombo3 && this.unaVez3)
 		{
 			manejadorSonidos.huboCombo = true;
 			this.unaVez3 = false;
 			GameObject combo3 = (GameObject)UnityEngine.Object.Instantiate(this.combo3, base.transform.position, base.transform.rotation);
 			combo3.name = "combo3";
-			presentadorCarteles.presentrCartelCombo3 = false;
+			presentadorCarteles.presentarCartelCombo3 = false;
 		}
 
 		if (presentadorCarteles.puntosCombo == 3)
 		{
 			BOTONESyPUNTOS.puntosActual += 75;
 			presentadorCarteles.puntosCombo++;
-			presentadorCarteles.presentrCartelCombo1 = true;
+			presentadorCarteles.presentarCartelCombo1 = true;
 			this.unaVez = true;
 		}
 
@@ -80,7 +80,7 @@ public class presentadorCarteles : MonoBehaviour
 		{
 			BOTONESyPUNTOS.puntosActual += 200;
 			presentadorCarteles.puntosCombo++;
-			presentadorCarteles.presentrCartelCombo2 = true;
+			presentadorCarteles.presentarCartelCombo2 = true;
 			this.unaVez2 = true;
 
 		}
@@ -89,7 +89,7 @@ public class presentadorCarteles : MonoBehaviour
 		{
 			BOTONESyPUNTOS.puntosActual += 500;
 			presentadorCarteles.puntosCombo++;
-			presentadorCarteles.presentrCartelCombo3 = true;
+			presentadorCarteles.presentarCartelCombo3 = true;
 			presentadorCarteles.puntosCombo = 0;
 			this.unaVez3 = true;
 		}
